@@ -18,10 +18,10 @@ public class Game_LevelButton : MonoBehaviour {
         string[] parts = Regex.Split(transform.name, @"\D+");
         foreach (string value in parts)
         {
-            // Each TryParse overwrites Num, writing 0 for a part that fails, so Num ends as the
-            // last part's value.
-            if (int.TryParse(value, out Num))
+            // Num ends as the last part that parses.
+            if (int.TryParse(value, out int n))
             {
+                Num = n;
             }
         }
 

@@ -12,6 +12,7 @@ public class LevelButtonTests {
         PlayerPrefs.SetInt("Game_LevelsUnlocked", 2);
         Assert.False(Locked("Level 3"));
         Assert.True(Locked("Level 4"));
+        Assert.True(Locked("Level (4)"));
         PlayerPrefs.SetInt("Game2_LevelsUnlocked", 0);
         PlayerPrefs.SetInt("Game3_LevelsUnlocked", 5);
         Assert.True(Locked("Level 2", true, true));
